@@ -45,7 +45,7 @@ public class XDamageMe : MonoBehaviour {
 			XSmallBoom = GameObject.Find("XSmallBoom");
 				XFire = GameObject.Find("XSmallFire");
 				XPlayer = GameObject.FindGameObjectWithTag("Player");
-				if(XFireEffect)
+				if(XFire)
 				{
 					XFireEffect = Instantiate(XFire,new Vector3(XPlayer.transform.position.x,XPlayer.transform.position.y,XPlayer.transform.position.z),Quaternion.identity) as GameObject;
 					XFireEffect.transform.parent = XPlayer.transform;
@@ -92,7 +92,7 @@ public class XDamageMe : MonoBehaviour {
 				XFire = GameObject.Find("XSmallFire");
 				
 				
-				if(XFireEffect)
+				if(XFire)
 				{
 				XFireEffect = Instantiate(XFire,transform.position,Quaternion.identity) as GameObject;
 					XFireEffect.transform.parent = transform;
@@ -112,7 +112,7 @@ public class XDamageMe : MonoBehaviour {
 				if(!XExploded)
 				{
 					XExploded = true;
-					if(XExplosion)
+					if(XSmallBoom)
 					{
 					XExplosion = Instantiate(XSmallBoom,transform.position,Quaternion.identity) as GameObject;
 					}
