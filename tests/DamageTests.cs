@@ -17,6 +17,7 @@ public class DamageTests
 		bar.AddComponent<Slider>();
 		playerBar = bar.AddComponent<ControlBar>();
 		new GameObject("XSmallBoom");
+		new GameObject("XSmallFire");
 		new GameObject("XPlayerDestroyed").AddComponent<Text>().enabled = false;
 	}
 
@@ -70,6 +71,7 @@ public class DamageTests
 		Host.Frames(1);
 		Assert.False(enemy.XMyHpBar.activeSelf);
 		Assert.True(enemy.GetComponent<Rigidbody>().isKinematic);
+		Assert.Equal(enemy.transform, GameObject.Find("XSmallFire(Clone)").transform.parent);
 		Host.Frames(12);
 		Assert.Null(GameObject.Find("XSmallBoom(Clone)"));
 		Host.Frames(1);
