@@ -17,7 +17,6 @@ namespace UnityEngine
 
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation)
 		{
-			if (original == null) return null;
 			var clone = new GameObject(original.name + "(Clone)") { tag = original.tag };
 			clone.SetActive(original.activeSelf);
 			clone.transform.position = position;
@@ -87,8 +86,8 @@ namespace UnityEngine
 		public static void PlayFrame (float deltaTime)
 		{
 			Time.deltaTime = deltaTime;
-			foreach (var b in Behaviours().Where(started.Add).ToList()) Call(b, "Start");
-			foreach (var b in Behaviours().ToList()) if (b.gameObject && b.gameObject.activeSelf) Call(b, "Update");
+			foreach (var b in Behaviours().Where(started.Add)) Call(b, "Start");
+			foreach (var b in Behaviours()) if (b.gameObject && b.gameObject.activeSelf) Call(b, "Update");
 			routines.RemoveAll(r => !r.owner.gameObject || (r.owner.gameObject.activeSelf && !r.routine.MoveNext()));
 		}
 
