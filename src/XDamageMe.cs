@@ -103,7 +103,10 @@ public class XDamageMe : MonoBehaviour {
 				
 				
 				
-				XMyHpBar.SetActive(false);
+				if(XMyHpBar)
+				{
+					XMyHpBar.SetActive(false);
+				}
 				GetComponent<Rigidbody>().isKinematic =true;
 			}
 			XDestroyTimer -= Time.deltaTime;
@@ -188,7 +191,10 @@ public class XDamageMe : MonoBehaviour {
 			
 			// Hits against decorations cost half the impact speed.
 			XHitPoints -=(collision.relativeVelocity.magnitude/2);
-			XMyHpBar.GetComponent<Slider>().value = XHitPoints;
+			if(XMyHpBar)
+			{
+				XMyHpBar.GetComponent<Slider>().value = XHitPoints;
+			}
 			
 			if (XHitPoints<0)
 			{

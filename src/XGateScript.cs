@@ -36,8 +36,8 @@ public class XGateScript : MonoBehaviour {
 		if(other.tag == "XBall")
 		{
 
-			// Uses the stored ball's position, which may differ from the ball that entered.
-			Instantiate(XExplosion,XBall.transform.position,Quaternion.identity);
+			// The explosion is placed at the ball that entered this gate.
+			Instantiate(XExplosion,other.transform.position,Quaternion.identity);
 			// The ball is deactivated rather than destroyed, so it leaves play before the new ball
 			// is made.
 			other.gameObject.SetActive(false);

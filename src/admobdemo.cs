@@ -56,6 +56,12 @@ public class admobdemo : MonoBehaviour {
 		}
 	}
 	
+	// The handlers are removed again, so a reloaded scene does not leave stale ones behind.
+	void OnDestroy () {
+		Admob.Instance().bannerEventHandler -= onBannerEvent;
+		Admob.Instance().interstitialEventHandler -= onInterstitialEvent;
+	}
+
 	void onInterstitialEvent(string eventName, string msg) {
 		Debug.Log("handler onAdmobEvent---" + eventName + "   " + msg);
 		// Every interstitial load ends in it being shown right away.

@@ -79,6 +79,12 @@ public class DamageTests
 		Assert.True(enemy.gameObject);
 		Host.Frames(3);
 		Assert.False(enemy.gameObject);
+
+		var wreck = Vehicle("Enemy", 10);
+		wreck.XMyHpBar = null;
+		Hit(wreck, new GameObject("Rock") { tag = "XDecoration" }, 40);
+		Host.Frames(17);
+		Assert.False(wreck.gameObject);
 	}
 
 	[Fact]
@@ -91,6 +97,7 @@ public class DamageTests
 		Assert.Equal(0, playerBar.XScore);
 		Host.Frames(1);
 		Assert.True(text.enabled);
+		Assert.Equal(player.transform, GameObject.Find("XSmallFire(Clone)").transform.parent);
 		Assert.True(player.GetComponent<Rigidbody>().isKinematic);
 		Host.Frames(16);
 		Assert.False(player);

@@ -67,8 +67,11 @@ public class MenuAndSceneTests
 		Assert.Equal("XBall", newBall.tag);
 		Assert.Equal(5, newBall.transform.position.z);
 
+		Object.Destroy(GameObject.Find("Explosion(Clone)"));
+		newBall.transform.position = new Vector3(7, 0, 0);
 		away.SendMessage("OnTriggerEnter", newBall.GetComponent<SphereCollider>());
 		Assert.Equal("1 - 1", score.text);
+		Assert.Equal(7, GameObject.Find("Explosion(Clone)").transform.position.x);
 	}
 
 	[Fact]
