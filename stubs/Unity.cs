@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		internal bool destroyed;
 
-		// A destroyed or missing object tests false, as in if(XFireEffect).
+		// A destroyed or missing object tests false, as in if(XFire).
 		public static implicit operator bool (Object o) { return o != null && !o.destroyed; }
 
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation)
