@@ -47,7 +47,7 @@ public class XDamageMe : MonoBehaviour {
 				XPlayer = GameObject.FindGameObjectWithTag("Player");
 				if(XFire)
 				{
-					XFireEffect = Instantiate(XFire,new Vector3(XPlayer.transform.position.x,XPlayer.transform.position.y,XPlayer.transform.position.z),Quaternion.identity) as GameObject;
+					XFireEffect = Instantiate(XFire,XPlayer.transform.position,Quaternion.identity) as GameObject;
 					XFireEffect.transform.parent = XPlayer.transform;
 				}
 				
@@ -79,7 +79,7 @@ public class XDamageMe : MonoBehaviour {
 			// Destroys the player object found by tag, not this object.
 			if (XDestroyPlayerTimer<0)
 			{
-				Destroy(XPlayer.gameObject);
+				Destroy(XPlayer);
 			}
 		}
 		// The same death sequence for this object: hide its health bar, freeze it, explode, then
