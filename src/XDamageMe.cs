@@ -47,7 +47,7 @@ public class XDamageMe : MonoBehaviour {
 				XPlayer = GameObject.FindGameObjectWithTag("Player");
 				if(XFire)
 				{
-					XFireEffect = Instantiate(XFire,XPlayer.transform.position,Quaternion.identity) as GameObject;
+					XFireEffect = Instantiate(XFire,XPlayer.transform.position,Quaternion.identity);
 					XFireEffect.transform.parent = XPlayer.transform;
 				}
 				
@@ -69,7 +69,7 @@ public class XDamageMe : MonoBehaviour {
 				if(!XPlayerExploded)
 				{
 					XPlayerExploded = true;
-					XExplosion = Instantiate(XSmallBoom,XPlayer.transform.position,Quaternion.identity) as GameObject;
+					XExplosion = Instantiate(XSmallBoom,XPlayer.transform.position,Quaternion.identity);
 					
 				}
 				
@@ -94,7 +94,7 @@ public class XDamageMe : MonoBehaviour {
 				
 				if(XFire)
 				{
-				XFireEffect = Instantiate(XFire,transform.position,Quaternion.identity) as GameObject;
+				XFireEffect = Instantiate(XFire,transform.position,Quaternion.identity);
 					XFireEffect.transform.parent = transform;
 				}
 				
@@ -117,7 +117,7 @@ public class XDamageMe : MonoBehaviour {
 					XExploded = true;
 					if(XSmallBoom)
 					{
-					XExplosion = Instantiate(XSmallBoom,transform.position,Quaternion.identity) as GameObject;
+					XExplosion = Instantiate(XSmallBoom,transform.position,Quaternion.identity);
 					}
 					
 				}

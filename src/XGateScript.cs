@@ -62,7 +62,7 @@ public class XGateScript : MonoBehaviour {
 
 			// The new ball copies the template's position, so every respawn starts at the same
 			// spot.
-			XBall = Instantiate(XNewBall,XNewBall.transform.position,Quaternion.identity) as GameObject;
+			XBall = Instantiate(XNewBall,XNewBall.transform.position,Quaternion.identity);
 			XBall.SetActive(true);
 			// The tag is set again so this gate and the opposite one accept the new ball.
 			XBall.tag = "XBall";
